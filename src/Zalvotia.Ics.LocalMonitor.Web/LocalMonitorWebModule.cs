@@ -68,6 +68,7 @@ namespace Zalvotia.Ics.LocalMonitor.Web
 
             Configure<RazorPagesOptions>(options =>
             {
+                options.Conventions.AuthorizeFolder("/LocalMonitor");
             });
         }
     }

@@ -1,0 +1,13 @@
+using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.LocalMonitor.Cameras.Dtos;
+
+namespace Zalvotia.Ics.LocalMonitor.Cameras;
+
+public interface ILocalMonitorCameraAppService
+{
+    Task<LocalMonitorCameraDto> GetAsync(Guid id);
+
+    Task<ListResultDto<LocalMonitorCameraDto>> GetAllListAsync();
+
+    Task<LocalMonitorCameraDto> CreateAsync(CreateUpdateLocalMonitorCameraDto input);
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.LocalMonitor.Localization;
+
+public class LocalMonitorResource
+{
+}

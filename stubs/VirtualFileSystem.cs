@@ -1,0 +1,14 @@
+// Stand-in for ABP's Volo.Abp.VirtualFileSystem: the file sets are embedded file providers, which the host serves.
+using Microsoft.Extensions.FileProviders;
+
+namespace Volo.Abp.VirtualFileSystem;
+
+public class AbpVirtualFileSystemOptions
+{
+    public VirtualFileSetList FileSets { get; } = new();
+}
+
+public class VirtualFileSetList : List<IFileProvider>
+{
+    public void AddEmbedded<T>() => Add(new EmbeddedFileProvider(typeof(T).Assembly));
+}
