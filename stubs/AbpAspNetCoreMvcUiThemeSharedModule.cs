@@ -1,50 +1,34 @@
-// Stand-in for ABP's MVC and shared theme modules (layout in Pages/Shared), and for sign-in (cookies, Pages/Account/Login).
+// Stand-in for ABP's MVC and theme modules; adds the sign-in stand-in (cookies, Pages/Account/Login).
 using System.Reflection;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
-using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.Localization;
-using Volo.Abp.Modularity;
 
-namespace Volo.Abp.AspNetCore.Mvc.Localization
+namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared;
+
+public class AbpAspNetCoreMvcUiThemeSharedModule : AbpModule
 {
-    public class AbpMvcDataAnnotationsLocalizationOptions
+    public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        public Dictionary<Assembly, Type> AssemblyResources { get; } = new();
-
-        public void AddAssemblyResource(Type resourceType, Assembly assembly) => AssemblyResources[assembly] = resourceType;
+        var services = context.Services;
+        var localization = services.ExecutePreConfiguredActions<AbpMvcDataAnnotationsLocalizationOptions>();
+        services.AddLocalization();
+        var mvcBuilder = services.AddRazorPages().AddDataAnnotationsLocalization(options =>
+            options.DataAnnotationLocalizerProvider = (type, factory) =>
+                factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly, type)));
+        mvcBuilder.AddApplicationPartIfNotExists(typeof(AbpAspNetCoreMvcUiThemeSharedModule).Assembly);
+        services.ExecutePreConfiguredActions(mvcBuilder);
+        services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme).AddCookie();
     }
 }
 
-namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
+public static class AbpMvcBuilderExtensions
 {
-    public class AbpAspNetCoreMvcUiThemeSharedModule : AbpModule
+    public static void AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
     {
-        public override void ConfigureServices(ServiceConfigurationContext context)
+        if (builder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(p => p.Assembly != assembly))
         {
-            var services = context.Services;
-            var localization = services.ExecutePreConfiguredActions<AbpMvcDataAnnotationsLocalizationOptions>();
-            services.AddLocalization();
-            var mvcBuilder = services.AddRazorPages().AddDataAnnotationsLocalization(options =>
-                options.DataAnnotationLocalizerProvider = (type, factory) =>
-                    factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly, type)));
-            mvcBuilder.AddApplicationPartIfNotExists(typeof(AbpAspNetCoreMvcUiThemeSharedModule).Assembly);
-            services.ExecutePreConfiguredActions(mvcBuilder);
-            services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme).AddCookie();
-        }
-    }
-}
-
-namespace Microsoft.Extensions.DependencyInjection
-{
-    public static class AbpMvcBuilderExtensions
-    {
-        public static void AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
-        {
-            if (builder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(p => p.Assembly != assembly))
-            {
-                builder.AddApplicationPart(assembly);
-            }
+            builder.AddApplicationPart(assembly);
         }
     }
 }

@@ -1,9 +1,7 @@
-// Stand-in for ABP's AbpPageModel (Volo.Abp.AspNetCore.Mvc.UI.RazorPages): the members this module's page models call.
+// Stand-in for ABP's AbpPageModel.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp.DependencyInjection;
-using Volo.Abp.ObjectMapping;
+using Volo.Abp.AutoMapper;
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
 

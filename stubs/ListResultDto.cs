@@ -1,7 +1,4 @@
-// Stand-in for ABP's Volo.Abp.Application.Dtos.ListResultDto.
+// Stand-in for ABP's ListResultDto.
 namespace Volo.Abp.Application.Dtos;
 
-public class ListResultDto<T>(IReadOnlyList<T> items)
-{
-    public IReadOnlyList<T> Items => items;
-}
+public record ListResultDto<T>(IReadOnlyList<T> Items);

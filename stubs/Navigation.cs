@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.UI.Navigation: the types menu contributors fill; the layout builds the Main menu.
+// Stand-in for ABP's Volo.Abp.UI.Navigation.
 namespace Volo.Abp.UI.Navigation;
 
 public class AbpNavigationOptions
@@ -11,29 +11,15 @@ public interface IMenuContributor
     Task ConfigureMenuAsync(MenuConfigurationContext context);
 }
 
-public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider serviceProvider)
+public record MenuConfigurationContext(ApplicationMenu Menu, IServiceProvider ServiceProvider);
+
+public class ApplicationMenu : List<ApplicationMenuItem>
 {
-    public ApplicationMenu Menu => menu;
-
-    public IServiceProvider ServiceProvider => serviceProvider;
-}
-
-public class ApplicationMenu
-{
-    public List<ApplicationMenuItem> Items { get; } = new();
-
     public ApplicationMenu AddItem(ApplicationMenuItem item)
     {
-        Items.Add(item);
+        Add(item);
         return this;
     }
 }
 
-public class ApplicationMenuItem(string name, string displayName, string url)
-{
-    public string Name => name;
-
-    public string DisplayName => displayName;
-
-    public string Url => url;
-}
+public record ApplicationMenuItem(string Name, string DisplayName, string Url);

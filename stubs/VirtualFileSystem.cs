@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.VirtualFileSystem: the file sets are embedded file providers, which the host serves.
+// Stand-in for ABP's Volo.Abp.VirtualFileSystem: embedded files, served by the host.
 using Microsoft.Extensions.FileProviders;
 
 namespace Volo.Abp.VirtualFileSystem;

@@ -1,4 +1,3 @@
-using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.LocalMonitor;
 

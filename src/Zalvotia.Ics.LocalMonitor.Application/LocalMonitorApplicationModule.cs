@@ -1,16 +1,11 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Volo.Abp.AutoMapper;
-using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.LocalMonitor;
 
-[DependsOn(
-    typeof(LocalMonitorApplicationContractsModule),
-    typeof(AbpAutoMapperModule)
-    )]
+[DependsOn(typeof(LocalMonitorApplicationContractsModule), typeof(AbpAutoMapperModule))]
 public class LocalMonitorApplicationModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)

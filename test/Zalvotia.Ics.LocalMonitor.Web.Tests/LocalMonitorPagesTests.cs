@@ -14,79 +14,72 @@ public class LocalMonitorPagesTests
         .WithWebHostBuilder(b => b.UseSetting("ConnectionStrings:Default", "Data Source=" + Path.GetTempFileName()))
         .CreateClient(new() { AllowAutoRedirect = false });
 
-    static string Find(string html, string pattern) => Regex.Match(html, pattern, RegexOptions.Singleline).Groups[1].Value;
+    static string Find(string html, string pattern) => Regex.Match(html, pattern).Groups[1].Value;
 
-    async Task<string> Post(string url, params string[] fields)
+    async Task<string> SignIn()
     {
-        var form = new Dictionary<string, string>
-        {
-            ["__RequestVerificationToken"] = Find(await _client.GetStringAsync(url), "Token\" type=\"hidden\" value=\"([^\"]+)")
-        };
-        for (var i = 0; i < fields.Length; i += 2) form["ViewModel." + fields[i]] = fields[i + 1];
-        var response = await _client.PostAsync(url, new FormUrlEncodedContent(form));
-        Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
-        return await _client.GetStringAsync(url.StartsWith(Players) ? Players : "/LocalMonitor");
+        var login = (await _client.GetAsync("/LocalMonitor")).Headers.Location;
+        Assert.Equal("/Account/Login", login.AbsolutePath);
+        Assert.Equal("/LocalMonitor", (await _client.GetAsync(login)).Headers.Location.OriginalString);
+        return await _client.GetStringAsync("/LocalMonitor");
     }
 
-    Task SignIn() => _client.GetAsync("/Account/Login");
+    async Task<string> Post(string url, string fields, string list = Players)
+    {
+        var token = Find(await _client.GetStringAsync(url), "Token\" type=\"hidden\" value=\"([^\"]+)");
+        var form = $"__RequestVerificationToken={token}&ViewModel.{fields.Replace("&", "&ViewModel.")}";
+        var response = await _client.PostAsync(url, new StringContent(form, null, "application/x-www-form-urlencoded"));
+        Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
+        return await _client.GetStringAsync(list);
+    }
 
-    async Task<string> AddCamera(string playerUrl)
+    async Task<string> AddPlayers()
     {
         await SignIn();
-        await Post(Players + "/CreateModal", "Name", "Hall", "Url", playerUrl);
-        var player = Find(await _client.GetStringAsync(NewCamera), "<option value=\"([^\"]+)\">Hall<");
-        return await Post(NewCamera, "Name", "Door", "Ip", "cam-host", "Port", "554", "Account", "admin", "Password", "pw",
-            "Channel", "101", "PlayerId", player);
+        await Post(Players + "/CreateModal", "Name=Hall&Remark=r&Url=http://a&ApiSecret=s");
+        return await Post(Players + "/CreateModal", "Name=Gate&Url=http://127.0.0.1:8083/play?src={{RTSPURL}}");
+    }
+
+    async Task<string> AddCamera()
+    {
+        await AddPlayers();
+        var form = await _client.GetStringAsync(NewCamera);
+        Assert.Matches("(?s)\"554\".*\"admin\".*\"101\".*>Hall<.*\"([^\"]+)\">Gate<", form);
+        var fields = "Name=Door&Ip=cam-host&Port=554&Account=admin&Password=pw&Channel=101&PlayerId=";
+        return await Post(NewCamera, fields + Find(form, "\"([^\"]+)\">Gate<"), "/LocalMonitor");
     }
 
     [Fact]
     public async Task Anonymous_user_is_signed_in_and_sees_the_menu()
     {
-        var login = (await _client.GetAsync("/LocalMonitor")).Headers.Location;
-        Assert.Equal("/Account/Login", login.AbsolutePath);
-        Assert.Equal("/LocalMonitor", (await _client.GetAsync(login)).Headers.Location.OriginalString);
-        var home = await _client.GetStringAsync("/LocalMonitor");
-        Assert.Contains("<a href=\"/LocalMonitor\">Local monitor</a>", home);
-        Assert.Contains($"<a href=\"{Players}\">Players</a>", home);
+        Assert.Matches($"(?s)\"/LocalMonitor\">Local monitor<.*\"{Players}\">Players<", await SignIn());
         Assert.Contains("showModal", await _client.GetStringAsync("/Pages/LocalMonitor/modal.js"));
     }
 
     [Fact]
     public async Task Created_players_are_listed()
     {
-        await SignIn();
+        Assert.Matches("(?s)<td>Hall</td><td>r</td><td>http://a</td>.*<td>Gate</td><td></td>", await AddPlayers());
         Assert.Contains("Player URL</label>", await _client.GetStringAsync(Players + "/CreateModal"));
-        await Post(Players + "/CreateModal", "Name", "Hall", "Remark", "r", "Url", "http://a", "ApiSecret", "s");
-        var list = await Post(Players + "/CreateModal", "Name", "Gate", "Url", "http://b");
-        Assert.Contains("<td>Hall</td><td>r</td><td>http://a</td>", list);
-        Assert.Contains("<td>Gate</td><td></td><td>http://b</td>", list);
     }
 
     [Fact]
     public async Task Editing_a_player_changes_that_player_alone()
     {
-        await SignIn();
-        await Post(Players + "/CreateModal", "Name", "Hall", "Url", "http://a");
-        var edit = Find(await Post(Players + "/CreateModal", "Name", "Gate", "Url", "http://b"), "Hall<.*?\"([^\"]+EditModal[^\"]+)");
+        var edit = Find(await AddPlayers(), "\"([^\"]+EditModal[^\"]+)");
         Assert.Contains("value=\"http://a\"", await _client.GetStringAsync(edit));
-        var list = await Post(edit, "Name", "Hall 2", "Url", "http://c");
-        Assert.Contains("<td>Hall 2</td><td></td><td>http://c</td>", list);
-        Assert.Contains("<td>Gate</td><td></td><td>http://b</td>", list);
+        Assert.Matches("(?s)<td>Hall2</td><td></td><td>http://c</td>.*<td>Gate</td><td></td><td>http://127",
+            await Post(edit, "Name=Hall2&Url=http://c"));
     }
 
     [Fact]
-    public async Task Created_camera_is_listed_on_the_home()
-    {
-        var home = await AddCamera("http://a");
-        var form = await _client.GetStringAsync(NewCamera);
-        Assert.Matches("value=\"554\".*value=\"admin\".*value=\"101\".*>Hall</option>", form.ReplaceLineEndings(""));
-        Assert.Matches("href=\"/LocalMonitor/Cameras/Player\\?id=[-0-9a-f]{36}\">Door<", home);
-    }
+    public async Task Created_camera_is_listed_on_the_home() =>
+        Assert.Matches("/LocalMonitor/Cameras/Player\\?id=[-0-9a-f]{36}\">Door<", await AddCamera());
 
     [Fact]
     public async Task Live_view_shows_the_camera_stream_through_its_player()
     {
-        var view = Find(await AddCamera("http://127.0.0.1:8083/play?src={{RTSPURL}}"), "href=\"([^\"]+)\">Door");
+        var view = Find(await AddCamera(), "href=\"([^\"]+)\">Door");
         Assert.Contains("src=\"http://127.0.0.1:8083/play?src=rtsp://admin:pw@cam-host:554/Streaming/Channels/101\" width=\"1024\" height=\"576\"",
             await _client.GetStringAsync(view));
         Assert.Contains("width=\"640\" height=\"360\"", await _client.GetStringAsync(view + "&width=640&height=360"));

@@ -9,5 +9,5 @@ public interface ILocalMonitorCameraAppService
 
     Task<ListResultDto<LocalMonitorCameraDto>> GetAllListAsync();
 
-    Task<LocalMonitorCameraDto> CreateAsync(CreateUpdateLocalMonitorCameraDto input);
+    Task CreateAsync(CreateUpdateLocalMonitorCameraDto input);
 }

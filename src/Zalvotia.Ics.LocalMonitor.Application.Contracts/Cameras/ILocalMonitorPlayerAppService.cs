@@ -9,7 +9,7 @@ public interface ILocalMonitorPlayerAppService
 
     Task<ListResultDto<LocalMonitorPlayerDto>> GetAllListAsync();
 
-    Task<LocalMonitorPlayerDto> CreateAsync(CreateUpdateLocalMonitorPlayerDto input);
+    Task CreateAsync(CreateUpdateLocalMonitorPlayerDto input);
 
-    Task<LocalMonitorPlayerDto> UpdateAsync(Guid id, CreateUpdateLocalMonitorPlayerDto input);
+    Task UpdateAsync(Guid id, CreateUpdateLocalMonitorPlayerDto input);
 }

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.DependencyInjection;
-using Volo.Abp.ObjectMapping;
+using Volo.Abp.AutoMapper;
 
 namespace Zalvotia.Ics.LocalMonitor.Cameras;
 
@@ -19,11 +18,9 @@ public abstract class LocalMonitorAppService<TEntity, TEntityDto, TCreateUpdateD
     public async Task<ListResultDto<TEntityDto>> GetAllListAsync() =>
         new(ObjectMapper.Map<List<TEntity>, List<TEntityDto>>(await DbContext.Set<TEntity>().ToListAsync()));
 
-    public async Task<TEntityDto> CreateAsync(TCreateUpdateDto input)
+    public async Task CreateAsync(TCreateUpdateDto input)
     {
-        var entity = ObjectMapper.Map<TCreateUpdateDto, TEntity>(input);
-        DbContext.Add(entity);
+        DbContext.Add(ObjectMapper.Map<TCreateUpdateDto, TEntity>(input));
         await DbContext.SaveChangesAsync();
-        return ObjectMapper.Map<TEntity, TEntityDto>(entity);
     }
 }

@@ -1,4 +1,3 @@
-using Volo.Abp.DependencyInjection;
 using Zalvotia.Ics.LocalMonitor.Cameras.Dtos;
 
 namespace Zalvotia.Ics.LocalMonitor.Cameras;

@@ -1,4 +1,3 @@
-using Volo.Abp.DependencyInjection;
 using Zalvotia.Ics.LocalMonitor.Cameras.Dtos;
 
 namespace Zalvotia.Ics.LocalMonitor.Cameras;
@@ -7,11 +6,9 @@ public class LocalMonitorPlayerAppService(IAbpLazyServiceProvider lazyServicePro
     : LocalMonitorAppService<LocalMonitorPlayer, LocalMonitorPlayerDto, CreateUpdateLocalMonitorPlayerDto>(lazyServiceProvider),
         ILocalMonitorPlayerAppService
 {
-    public async Task<LocalMonitorPlayerDto> UpdateAsync(Guid id, CreateUpdateLocalMonitorPlayerDto input)
+    public async Task UpdateAsync(Guid id, CreateUpdateLocalMonitorPlayerDto input)
     {
-        var player = await DbContext.Players.FindAsync(id);
-        DbContext.Entry(player).CurrentValues.SetValues(input);
+        DbContext.Entry(await DbContext.Players.FindAsync(id)).CurrentValues.SetValues(input);
         await DbContext.SaveChangesAsync();
-        return ObjectMapper.Map<LocalMonitorPlayer, LocalMonitorPlayerDto>(player);
     }
 }
