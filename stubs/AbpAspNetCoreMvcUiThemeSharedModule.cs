@@ -12,11 +12,10 @@ public class AbpAspNetCoreMvcUiThemeSharedModule : AbpModule
     {
         var services = context.Services;
         var localization = services.ExecutePreConfiguredActions<AbpMvcDataAnnotationsLocalizationOptions>();
-        services.AddLocalization();
         var mvcBuilder = services.AddRazorPages().AddDataAnnotationsLocalization(options =>
             options.DataAnnotationLocalizerProvider = (type, factory) =>
                 factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly, type)));
-        mvcBuilder.AddApplicationPartIfNotExists(typeof(AbpAspNetCoreMvcUiThemeSharedModule).Assembly);
+        mvcBuilder.AddApplicationPartIfNotExists(GetType().Assembly);
         services.ExecutePreConfiguredActions(mvcBuilder);
         services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme).AddCookie();
     }
@@ -27,8 +26,6 @@ public static class AbpMvcBuilderExtensions
     public static void AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
     {
         if (builder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(p => p.Assembly != assembly))
-        {
             builder.AddApplicationPart(assembly);
-        }
     }
 }

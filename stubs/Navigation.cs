@@ -15,11 +15,7 @@ public record MenuConfigurationContext(ApplicationMenu Menu, IServiceProvider Se
 
 public class ApplicationMenu : List<ApplicationMenuItem>
 {
-    public ApplicationMenu AddItem(ApplicationMenuItem item)
-    {
-        Add(item);
-        return this;
-    }
+    public void AddItem(ApplicationMenuItem item) => Add(item);
 }
 
-public record ApplicationMenuItem(string Name, string DisplayName, string Url);
+public record ApplicationMenuItem(string DisplayName, string Url);

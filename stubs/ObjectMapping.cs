@@ -41,15 +41,11 @@ public class AbpAutoMapperModule : AbpModule
             var configuration = new MapperConfiguration(c => c.AddMaps(maps.Select(m => m.Assembly)));
             foreach (var profile in maps.Where(m => m.Validate).SelectMany(m => m.Assembly.GetTypes())
                          .Where(t => t.IsSubclassOf(typeof(Profile))))
-            {
                 configuration.Internal().AssertConfigurationIsValid(profile.FullName);
-            }
             return configuration.CreateMapper();
         });
     }
 
-    public override void OnApplicationInitialization(ApplicationInitializationContext context)
-    {
+    public override void OnApplicationInitialization(ApplicationInitializationContext context) =>
         context.ServiceProvider.GetRequiredService<IMapper>();
-    }
 }

@@ -17,6 +17,4 @@ app.MapRazorPages();
 app.Run();
 
 [DependsOn(typeof(LocalMonitorWebModule), typeof(LocalMonitorApplicationModule))]
-public class LocalMonitorWebHostModule : AbpModule
-{
-}
+public class LocalMonitorWebHostModule : AbpModule;

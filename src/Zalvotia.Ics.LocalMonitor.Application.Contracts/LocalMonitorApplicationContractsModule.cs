@@ -1,6 +1,3 @@
-
 namespace Zalvotia.Ics.LocalMonitor;
 
-public class LocalMonitorApplicationContractsModule : AbpModule
-{
-}
+public class LocalMonitorApplicationContractsModule : AbpModule;

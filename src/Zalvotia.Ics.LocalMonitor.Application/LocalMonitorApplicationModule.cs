@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Volo.Abp;
 using Volo.Abp.AutoMapper;
+using Zalvotia.Ics.LocalMonitor.Cameras;
 
 namespace Zalvotia.Ics.LocalMonitor;
 
@@ -21,4 +22,11 @@ public class LocalMonitorApplicationModule : AbpModule
         using var scope = context.ServiceProvider.CreateScope();
         scope.ServiceProvider.GetRequiredService<LocalMonitorDbContext>().Database.EnsureCreated();
     }
+}
+
+public class LocalMonitorDbContext(DbContextOptions<LocalMonitorDbContext> options) : DbContext(options)
+{
+    public DbSet<LocalMonitorPlayer> Players { get; set; }
+
+    public DbSet<LocalMonitorCamera> Cameras { get; set; }
 }

@@ -6,8 +6,6 @@ namespace Zalvotia.Ics.LocalMonitor.Cameras;
 public interface ILocalMonitorCameraAppService
 {
     Task<LocalMonitorCameraDto> GetAsync(Guid id);
-
     Task<ListResultDto<LocalMonitorCameraDto>> GetAllListAsync();
-
     Task CreateAsync(CreateUpdateLocalMonitorCameraDto input);
 }

@@ -1,5 +1,3 @@
 namespace Zalvotia.Ics.LocalMonitor.Localization;
 
-public class LocalMonitorResource
-{
-}
+public class LocalMonitorResource;

@@ -3,20 +3,12 @@ namespace Zalvotia.Ics.LocalMonitor.Cameras;
 public class LocalMonitorCamera
 {
     public Guid Id { get; set; }
-
     public string Name { get; set; }
-
     public string Ip { get; set; }
-
     public int Port { get; set; }
-
     public string Account { get; set; }
-
     public string Password { get; set; }
-
     public int Channel { get; set; }
-
     public Guid PlayerId { get; set; }
-
     public string RtspUrl => $"rtsp://{Account}:{Password}@{Ip}:{Port}/Streaming/Channels/{Channel}";
 }

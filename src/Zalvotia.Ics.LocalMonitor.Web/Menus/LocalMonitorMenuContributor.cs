@@ -9,10 +9,8 @@ public class LocalMonitorMenuContributor : IMenuContributor
     public Task ConfigureMenuAsync(MenuConfigurationContext context)
     {
         var l = context.ServiceProvider.GetRequiredService<IStringLocalizer<LocalMonitorResource>>();
-        context.Menu
-            .AddItem(new ApplicationMenuItem("LocalMonitor", l["Menu:LocalMonitor"], "~/LocalMonitor"))
-            .AddItem(new ApplicationMenuItem("LocalMonitor.Player", l["Menu:LocalMonitorPlayer"],
-                "~/LocalMonitor/Cameras/LocalMonitorPlayer"));
+        context.Menu.AddItem(new ApplicationMenuItem(l["Menu:LocalMonitor"], "~/LocalMonitor"));
+        context.Menu.AddItem(new ApplicationMenuItem(l["Menu:LocalMonitorPlayer"], "~/LocalMonitor/Cameras/LocalMonitorPlayer"));
         return Task.CompletedTask;
     }
 }

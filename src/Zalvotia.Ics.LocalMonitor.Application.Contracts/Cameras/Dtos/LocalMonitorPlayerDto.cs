@@ -3,11 +3,8 @@ namespace Zalvotia.Ics.LocalMonitor.Cameras.Dtos;
 public class CreateUpdateLocalMonitorPlayerDto
 {
     public string Name { get; set; }
-
     public string Remark { get; set; }
-
     public string Url { get; set; }
-
     public string ApiSecret { get; set; }
 }
 

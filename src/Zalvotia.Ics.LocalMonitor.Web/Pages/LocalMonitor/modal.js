@@ -7,7 +7,6 @@ document.addEventListener('click', async e => {
     dialog.showModal();
     dialog.querySelector('form').onsubmit = async submit => {
         submit.preventDefault();
-        const response = await fetch(url, { method: 'POST', body: new FormData(submit.target) });
-        if (response.ok) location.reload();
+        if ((await fetch(url, { method: 'POST', body: new FormData(submit.target) })).ok) location.reload();
     };
 });
